@@ -34,10 +34,10 @@ namespace FileToXML
 			QTMovie qtmovie = new QTMovieClass();
 			qtmovie = QTControl.Movie;
 			Dictionary<TagName, string> returnValue = new Dictionary<TagName, string>();
-			returnValue.Add(TagName.Path, m4aPath);
-			returnValue.Add(TagName.FileName, Path.GetFileName(m4aPath));
+			returnValue.Add(TagName.path, m4aPath);
+			returnValue.Add(TagName.fileName, Path.GetFileName(m4aPath));
 			DateTime creatTime = File.GetCreationTime(m4aPath);
-			returnValue.Add(TagName.FileData, creatTime.ToString());
+			returnValue.Add(TagName.createTime, creatTime.ToString());
 			// When QuickTime cannot open the file, only the path, file name and creation time are
 			// returned.
 			if (qtmovie == null)
@@ -46,29 +46,29 @@ namespace FileToXML
 			// set of keys.
 			string tmpVal = "";
 			tmpVal = qtmovie.get_Annotation((int)Tag.Title);
-			if(tmpVal != null)tags.Add(TagName.Title, tmpVal);
-			else tags.Add(TagName.Title, "");
+			if(tmpVal != null)tags.Add(TagName.title, tmpVal);
+			else tags.Add(TagName.title, "");
 			tmpVal = qtmovie.get_Annotation((int)Tag.artistName);
-			if (tmpVal != null) tags.Add(TagName.Artist, tmpVal);
-			else tags.Add(TagName.Artist, "");
+			if (tmpVal != null) tags.Add(TagName.artist, tmpVal);
+			else tags.Add(TagName.artist, "");
 			tmpVal = qtmovie.get_Annotation((int)Tag.comment);
-			if (tmpVal != null) tags.Add(TagName.Comment, tmpVal);
-			else tags.Add(TagName.Comment, "");
+			if (tmpVal != null) tags.Add(TagName.comment, tmpVal);
+			else tags.Add(TagName.comment, "");
 			tmpVal = qtmovie.get_Annotation((int)Tag.genreName);
-			if (tmpVal != null) tags.Add(TagName.Genre, tmpVal);
-			else tags.Add(TagName.Genre, "");
+			if (tmpVal != null) tags.Add(TagName.genre, tmpVal);
+			else tags.Add(TagName.genre, "");
 			tmpVal = qtmovie.get_Annotation((int)Tag.recordDate);
-			if (tmpVal != null) tags.Add(TagName.Year, tmpVal);
-			else tags.Add(TagName.Year, "");
+			if (tmpVal != null) tags.Add(TagName.year, tmpVal);
+			else tags.Add(TagName.year, "");
 			tmpVal = qtmovie.get_Annotation((int)Tag.track);
-			if (tmpVal != null) tags.Add(TagName.Tack, tmpVal);
-			else tags.Add(TagName.Tack, "");
+			if (tmpVal != null) tags.Add(TagName.track, tmpVal);
+			else tags.Add(TagName.track, "");
 			// These are not read from M4A files; they are kept empty so the keys still appear in
 			// the output.
-			tags.Add(TagName.Bitrate, "");
-			tags.Add(TagName.Samplerate, "");
-			tags.Add(TagName.Time, "");
-			tags.Add(TagName.Size, "");
+			tags.Add(TagName.bitrate, "");
+			tags.Add(TagName.samplerate, "");
+			tags.Add(TagName.time, "");
+			tags.Add(TagName.size, "");
 			// The sorted dictionary makes the tag keys follow TagName order, after the three file
 			// keys.
 			foreach (TagName key in tags.Keys)

@@ -33,9 +33,9 @@ namespace GetTag
             //ファイル存在確認
             string mp3Path = fName.ToLower();
 
-            // The lower-cased name is used only for these two checks, so "A.MP3" passes the
-            // extension test. The original casing is still passed on to Read and SetFrame.
-            if (!File.Exists(mp3Path))
+            // The lower-cased name is used only for the extension check, so "A.MP3" passes it.
+            // The original casing is what is looked for and passed on to Read and SetFrame.
+            if (!File.Exists(fName))
                 return resDic;
 
             //拡張子確認

@@ -19,5 +19,9 @@ namespace GetTag
         title = 10,
         track = 11,
         year = 12,
+        bitrate = 13,
+        samplerate = 14,
+        time = 15,
+        size = 16,
     }
 }

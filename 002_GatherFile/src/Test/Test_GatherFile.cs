@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using NUnit.Framework;
 using GatherFile;
@@ -7,13 +8,14 @@ using GatherFile;
 namespace GatherFile.Test
 {
     /// <summary>
-    /// These tests read fixed sample folders on drive F and the user's music folder, so the
-    /// expected counts hold only on a machine prepared with those files.
+    /// These tests read the sample folder tests/TestData, copied beside the tests: its root holds
+    /// four songs and a text file, and "iTunes/iTunes Music/Artist" one more song.
     /// </summary>
     [TestFixture]
     public class Test_GatherFile
     {
         private Dictionary<string, bool> inpTestData = new Dictionary<string, bool>();
+        private string testDir = TestContext.CurrentContext.TestDirectory + "/TestData";
 
         [SetUp]
         public void ClearTestData()
@@ -30,7 +32,7 @@ namespace GatherFile.Test
             
             // A folder that does not exist is skipped, not reported, so the result is an empty
             // list.
-            inpTestData.Add(@"F:\Test\XYZ", true);
+            inpTestData.Add(testDir + "/XYZ", true);
 
             GatherSongFile gsf = new GatherSongFile();
             fn = gsf.GatherInFolder(inpTestData);
@@ -44,7 +46,10 @@ namespace GatherFile.Test
         {
             List<string> fn = new List<string>();
 
-            inpTestData.Add(@"F:\Test\Non", true);
+            // git keeps no empty folder, so the test makes one.
+            string non = Path.Combine(Path.GetTempPath(), "Non");
+            Directory.CreateDirectory(non);
+            inpTestData.Add(non, true);
 
             GatherSongFile gsf = new GatherSongFile();
             fn = gsf.GatherInFolder(inpTestData);
@@ -58,14 +63,14 @@ namespace GatherFile.Test
         {
             List<string> fn = new List<string>();
 
-            inpTestData.Add(@"F:\Test", false);
+            inpTestData.Add(testDir, false);
 
             GatherSongFile gsf = new GatherSongFile();
             fn = gsf.GatherInFolder(inpTestData);
 
             // Without recursion only files directly in the root count; with recursion the
-            // subfolders add three more, giving 6.
-            Assert.AreEqual(3, fn.Count);
+            // subfolders add one more, giving 5.
+            Assert.AreEqual(4, fn.Count);
         }
 
         [Test]
@@ -73,12 +78,12 @@ namespace GatherFile.Test
         {
             List<string> fn = new List<string>();
 
-            inpTestData.Add(@"F:\Test", true);
+            inpTestData.Add(testDir, true);
 
             GatherSongFile gsf = new GatherSongFile();
             fn = gsf.GatherInFolder(inpTestData);
 
-            Assert.AreEqual(6, fn.Count);
+            Assert.AreEqual(5, fn.Count);
         }
 
         [Test]
@@ -86,17 +91,16 @@ namespace GatherFile.Test
         {
             List<string> fn = new List<string>();
 
-            string path = System.Environment.GetFolderPath(Environment.SpecialFolder.MyMusic);
-            path = path + @"\iTunes\iTunes Music";
+            string path = testDir + "/iTunes/iTunes Music";
 
             // False is passed on purpose: a path ending in "iTunes Music" is always searched with
-            // subfolders, so 43 includes nested tracks.
+            // subfolders, so 1 counts the nested track.
             inpTestData.Add(path, false);
 
             GatherSongFile gsf = new GatherSongFile();
             fn = gsf.GatherInFolder(inpTestData);
 
-            Assert.AreEqual(43, fn.Count);
+            Assert.AreEqual(1, fn.Count);
         }
 
 

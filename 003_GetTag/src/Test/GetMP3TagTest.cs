@@ -10,9 +10,9 @@ namespace GetTag.Test
     {
         Dictionary<TagName, string> resDic = new Dictionary<TagName, string>();
         /// <summary>
-        /// These tests need sample files in this folder.
+        /// These tests need sample files in this folder: tests/TestData, copied beside the tests.
         /// </summary>
-        string mp3Path = "F:\\Test\\";
+        string mp3Path = TestContext.CurrentContext.TestDirectory + "/TestData/";
 
         /// <summary>
         /// This resets the path before every test, because each test appends its file name to it.
@@ -20,7 +20,7 @@ namespace GetTag.Test
         [SetUp]
         public void ResetPath()
         {
-            mp3Path = "F:\\Test\\";
+            mp3Path = TestContext.CurrentContext.TestDirectory + "/TestData/";
         }
 
         [Test]
@@ -30,7 +30,7 @@ namespace GetTag.Test
 
             mp3Path += "01.mp3";
             resDic = gTag.GetTag(mp3Path);
-            Assert.AreEqual(14, resDic.Count);
+            Assert.AreEqual(17, resDic.Count);
 
             string str = "";
             str = resDic[TagName.title];
@@ -45,7 +45,7 @@ namespace GetTag.Test
             // This test and Testタグなし read the same file.
             mp3Path += "noTag.mp3";
             resDic = gTag.GetTag(mp3Path);
-            Assert.AreEqual(14, resDic.Count);
+            Assert.AreEqual(17, resDic.Count);
         }
         [Test]
         public void Test存在しない()
@@ -64,7 +64,7 @@ namespace GetTag.Test
 
             mp3Path += "noTag.mp3";
             resDic = gTag.GetTag(mp3Path);
-            Assert.AreEqual(14, resDic.Count);
+            Assert.AreEqual(17, resDic.Count);
         }
 
 
@@ -86,7 +86,7 @@ namespace GetTag.Test
             {
                 Assert.False(true, "picがない");
             }
-            Assert.AreEqual(14, resDic.Count);
+            Assert.AreEqual(17, resDic.Count);
         }
 
         [Test]
@@ -96,7 +96,7 @@ namespace GetTag.Test
 
             mp3Path += "01.mp3";
             resDic = gTag.GetTag(mp3Path);
-            Assert.AreEqual(14, resDic.Count);
+            Assert.AreEqual(17, resDic.Count);
             if (resDic.ContainsKey(TagName.comment))
             {
                 Assert.AreEqual("*C*", resDic[TagName.comment]);
@@ -114,7 +114,7 @@ namespace GetTag.Test
             
             mp3Path += "01.mp3";
             resDic = gTag.GetTag(mp3Path);
-            Assert.AreEqual(14, resDic.Count);
+            Assert.AreEqual(17, resDic.Count);
             if (resDic.ContainsKey(TagName.lyric))
             {
                 Assert.AreEqual("*L*", resDic[TagName.lyric]);

@@ -19,7 +19,7 @@ namespace GetTagAny.Test
             resDic = wma.GetTag(file);
             // The indexer throws if "inam" is absent from the result.
             string str = resDic["inam"];
-            Assert.AreEqual("inam", str);
+            Assert.AreEqual("Amanda", str);
 
         }
     }
