@@ -10,7 +10,7 @@ namespace GetTag.Test
     {
         Dictionary<TagName, string> resDic = new Dictionary<TagName, string>();
         /// <summary>
-        /// These tests need sample files in this folder: tests/TestData, copied beside the tests.
+        /// These tests need sample files in this folder.
         /// </summary>
         string mp3Path = TestContext.CurrentContext.TestDirectory + "/TestData/";
 
