@@ -54,13 +54,12 @@ namespace FileToXML
 			{
 				string path = clbxFolders.Items[i].ToString();
 				bool check = clbxFolders.GetItemChecked(i);
-				// Dictionary keys must be unique, so listing the same folder twice makes Add
-				// throw.
-				dirList.Add(path, check);
+				// A folder listed twice is searched once, with its subfolders if either entry is
+				// checked.
+				dirList[path] = check || (dirList.ContainsKey(path) && dirList[path]);
 			}
-			// The iTunes folder is always searched recursively. If it is already in the list, Add
-			// throws.
-			if (chkItun.Checked)dirList.Add(txtITunesDir.Text, true);
+			// The iTunes folder is always searched recursively, also when it is already in the list.
+			if (chkItun.Checked)dirList[txtITunesDir.Text] = true;
 			// xmlの出力先
 			string xmlPath = txtXMLdir.Text + "\\" + txtXMLname.Text;
 			// XML書き込みクラスインスタンス化

@@ -125,6 +125,9 @@ namespace GetTag
                 //タグ名取得
                 TagName tagName = GetFrameName(f);
                 string st = "";
+                // A frame with no field of its own comes back as path and is skipped.
+                if (tagName == TagName.path)
+                    continue;
 
                 //データ取得
                 switch (tagName)
@@ -165,10 +168,9 @@ namespace GetTag
         private TagName GetFrameName(MP3Frame frame
             )
         {
-            // Any frame ID without an assignment below, including TDAT, TPOS, TYER, TYE3 and RVAD,
-            // keeps this starting value of title. Such a frame competes with TIT2 for the title
-            // field, and whichever comes first in the list wins.
-            TagName tagName = TagName.title;
+            // Any frame ID without an assignment below, including TDAT, TPOS, TXXX, TYE3 and RVAD,
+            // keeps this starting value of path, which no frame fills, so the caller skips it.
+            TagName tagName = TagName.path;
 
             switch (frame.frameID)
             {
@@ -201,10 +203,9 @@ namespace GetTag
                     tagName = TagName.track;
                     break;
                 case FrameID.TYER:
-                    break;
-                // TXXX, not TYER, is what fills the year field.
-                case FrameID.TXXX:
                     tagName = TagName.year;
+                    break;
+                case FrameID.TXXX:
                     break;
                 case FrameID.TYE3:
                     break;

@@ -18,6 +18,9 @@ namespace GetTagAny
             // Load must run before GetValue, because the value lookup reads from the file loaded
             // here.
             uint res = mp3infp_Load(hWnd, file);
+            // A file that fails to load gives an empty map, so no earlier file's title comes back.
+            if (res != 0)
+                return wmaInfo;
             string inam = "";
             bool b1 = mp3infp_GetValue("INAM", ref inam);
             // The map is new on each call, so this Add never meets a duplicate key and the result

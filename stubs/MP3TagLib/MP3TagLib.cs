@@ -23,7 +23,8 @@ namespace MP3TagLib
     {
         /// <summary>
         /// The frames of the file's ID3v2 tag in file order; null where the file has no tag.
-        /// Frames with no FrameID are left out.
+        /// Frames with no FrameID are left out. APIC is PIC, and TDRC, TagLibSharp's name for the
+        /// year frame TYER, is TYER.
         /// </summary>
         public List<MP3Frame> Read(string path)
         {
@@ -39,6 +40,8 @@ namespace MP3TagLib
                     FrameID frameID;
                     if (id == "APIC")
                         frameID = FrameID.PIC;
+                    else if (id == "TDRC")
+                        frameID = FrameID.TYER;
                     else if (!Enum.TryParse(id, out frameID))
                         continue;
                     MP3Frame mp3Frame = new MP3Frame();

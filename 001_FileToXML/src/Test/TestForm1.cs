@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Reflection;
+using System.Xml;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -60,6 +62,25 @@ namespace FileToXML.Test
 				Get<TextBox>("txtITunesDir").Text);
 			chkItun.CheckState = CheckState.Unchecked;
 			Assert.AreEqual("", Get<TextBox>("txtITunesDir").Text);
+		}
+
+		[Test]
+		public void XML書き出しTest()
+		{
+			// 同じフォルダが2回並んでも1回だけ探して書き出す
+			string testDir = TestContext.CurrentContext.TestDirectory + "/TestData";
+			Get<CheckedListBox>("clbxFolders").Items.AddRange(new object[] { testDir, testDir });
+			Get<TextBox>("txtXMLdir").Text = Path.Combine(Path.GetTempPath(), "FileToXML");
+			Get<TextBox>("txtXMLname").Text = "form.xml";
+			// 結果のメッセージボックスを閉じる
+			Timer timer = new Timer();
+			timer.Tick += delegate { foreach (Form f in Application.OpenForms) if (f != form) { f.Close(); break; } };
+			timer.Start();
+			Get<Button>("btnXMLwrite").PerformClick();
+			timer.Stop();
+			XmlDocument xml = new XmlDocument();
+			xml.LoadXml(File.ReadAllText(Get<TextBox>("txtXMLdir").Text + "\\form.xml"));
+			Assert.AreEqual(3, xml.SelectNodes("/tagList/tag").Count);
 		}
 	}
 }

@@ -36,6 +36,8 @@ namespace GetTag.Test
             str = resDic[TagName.title];
 
             Assert.AreEqual("さすらい", str);
+            // 01.mp3は先頭にTPOS・TYER・TXXXを持つ
+            Assert.AreEqual("2009", resDic[TagName.year]);
         }
         [Test]
         public void TestNonMP3()

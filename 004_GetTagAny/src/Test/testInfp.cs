@@ -7,14 +7,12 @@ namespace GetTagAny.Test
     [TestFixture]
     class testInfp
     {
-        string file = @"F:\Test\";
+        string file = TestContext.CurrentContext.TestDirectory + "/TestData/";
         Dictionary<string, string> resDic = new Dictionary<string,string>();
         [Test]
         public void testWMA()
         {
-            // This replaces the field's value, so the file is opened by its relative name from the
-            // working directory.
-            file = "Amanda.wma";
+            file += "Amanda.wma";
             GetTagInfp wma = new GetTagInfp();
             resDic = wma.GetTag(file);
             // The indexer throws if "inam" is absent from the result.
