@@ -10,7 +10,7 @@
 /* Title of the file loaded last; NULL while nothing is loaded. */
 static char *title = NULL;
 
-/* Loads the file's tag: 0 when it is read, 1 when the file can't be opened. */
+/* Loads the file's tag: 0 when it is read, 1 when the file or its tag can't be read. */
 unsigned int mp3infp_Load(void *hWnd, const char *fileName)
 {
     TagLib_File *file;
