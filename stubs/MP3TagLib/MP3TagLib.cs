@@ -1,4 +1,4 @@
-// Stand-in for MP3TagLib, the ID3v2 tag reader that 003_GetTag/src/GetTagMP3.cs calls. The
+// Stand-in for MP3TagLib, the ID3v2 tag reader that GetTag/src/GetTagMP3.cs calls. The
 // library is served by no registry; this holds only the members GetTagMP3 uses and hands the
 // ID3v2 parsing on to TagLibSharp.
 using System;

@@ -1,5 +1,5 @@
 /*
- * Stand-in for mp3infp.dll, the Windows tag reader that 004_GetTagAny/src/GetTagInfp.cs calls.
+ * Stand-in for mp3infp.dll, the Windows tag reader that GetTagAny/src/GetTagInfp.cs calls.
  * Only its two called functions are here; the tag is read through TagLib's C binding.
  * Built as libmp3infp.so beside GetTagAny.dll, where Mono looks for "mp3infp.dll".
  */
