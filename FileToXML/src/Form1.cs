@@ -22,8 +22,8 @@ namespace FileToXML
 		private void Form1_Load(object sender, EventArgs e)
 		{
 			// The XML output defaults to the user's Documents folder.
-			string funkyPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-			txtXMLdir.Text = funkyPath;
+			string documentsPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+			txtXMLdir.Text = documentsPath;
 			txtXMLname.Text = "test.xml";
 		}
 
@@ -136,8 +136,8 @@ namespace FileToXML
 			FolderBrowserDialog fbd = new FolderBrowserDialog();
 
 			fbd.Description = "フォルダを指定してください。";
-			string funkyPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-			fbd.SelectedPath = funkyPath;
+			string documentsPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+			fbd.SelectedPath = documentsPath;
 			fbd.ShowNewFolderButton = false;
 
 			//ダイアログを表示する
