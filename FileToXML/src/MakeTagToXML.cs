@@ -81,11 +81,10 @@ namespace FileToXML
 						{
 							tagData = getTag.GetTag(file);
 						}
-						catch (Exception e)
+						catch (Exception)
 						{
 							// An MP3 whose tags cannot be read is skipped: no element is written
 							// and it is not counted.
-							string msg = e.Message;
 							continue;
 						}
 						excute++;

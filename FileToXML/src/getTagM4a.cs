@@ -31,8 +31,7 @@ namespace FileToXML
 			SortedDictionary<TagName, string> tags = new SortedDictionary<TagName, string>();
 			// Setting URL loads the file into the control, so Movie must be read after this line.
 			QTControl.URL = m4aPath;
-			QTMovie qtmovie = new QTMovieClass();
-			qtmovie = QTControl.Movie;
+			QTMovie qtmovie = QTControl.Movie;
 			Dictionary<TagName, string> returnValue = new Dictionary<TagName, string>();
 			returnValue.Add(TagName.path, m4aPath);
 			returnValue.Add(TagName.fileName, Path.GetFileName(m4aPath));

@@ -42,15 +42,11 @@ namespace GetTag
             if (!mp3Path.EndsWith(".mp3"))
                 return resDic;
 
-            List<MP3Frame> tagData = new List<MP3Frame>();
             MP3Tag mp3 = new MP3Tag();
 
             // A null result still yields the file entries and empty tag fields, because SetFrame
             // handles a null list.
-            tagData = mp3.Read(fName);
-
-            if (tagData == null)
-                return SetFrame(fName, tagData);
+            List<MP3Frame> tagData = mp3.Read(fName);
 
             return SetFrame(fName, tagData);
         }
