@@ -35,8 +35,6 @@ namespace AxQTOControlLib
 {
     public class AxQTControl : Control, ISupportInitialize
     {
-        private string url;
-
         public AxHost.State OcxState { get; set; }
 
         /// <summary>The loaded movie; null when the file can't be opened.</summary>
@@ -45,10 +43,8 @@ namespace AxQTOControlLib
         /// <summary>Setting it loads that file.</summary>
         public string URL
         {
-            get { return url; }
             set
             {
-                url = value;
                 Movie = null;
                 try
                 {
